@@ -96,7 +96,7 @@ public class clickChk : MonoBehaviour
 	private int    cashfacetype;
 	/// <summary>
 	/// Scratch value. The help message, the _msgSeFace sound, the opening and fadeout() all reuse
-	/// it. fadeout() treats 0 as "start the fade", so its value on entering state 12 matters.
+	/// it. fadeout() treats 0 as "start the fade", so the exit click sets it to 0 on entering state 12.
 	/// </summary>
 	private int    cashint;
 
@@ -243,6 +243,7 @@ public class clickChk : MonoBehaviour
 									endflg = endflg + 2;
 								}
 								alldata.GetComponent<saveData>().changeState(12);
+								cashint = 0;
 								switch (endflg) {
 									case 3:
                                     break;
@@ -456,7 +457,7 @@ public class clickChk : MonoBehaviour
 							if (alldata.GetComponent<saveData>().item[2] == 2) {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(1, "りんりん♪",60);
-							} else if (len.GetComponent<suzuCHK>().usedItem(nowEquip) == 1) {
+							} else if (len.GetComponent<BellChecker>().usedItem(nowEquip) == 1) {
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(6, "くっついた！\nうごいた！", 180);
