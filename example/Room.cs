@@ -3,6 +3,7 @@
 // (535,-1000) and the nook (48,-2400). Room objects keep to the middle of their view, clear of
 // the overlay's arrows, inventory and face, and of the neighbouring views.
 using UnityEngine;
+using UnityEngine.UI;
 
 public static partial class Scenes
 {
@@ -86,7 +87,7 @@ public static partial class Scenes
         fc.faceSp = Sprites("face", 12);
         fc.meganeFaceSp = Sprites("megane_face", 12);
         GameObject msg = Make("MSGWND", 2050, -220);
-        msg.AddComponent<msgWnd>().msg = msg.AddComponent<UnityEngine.UI.Text>();
+        msg.AddComponent<msgWnd>().msg = msg.AddComponent<Text>();
         GameObject zoom = Make("ZOOMWND", 2000, 20, "zoom_window", false);
         itemWnd wnd = zoom.AddComponent<itemWnd>();
         wnd.zoomObj = Make("ZOOMPIC", 2000, 40, "zoom", false);
@@ -225,7 +226,7 @@ public static partial class Scenes
         bell.passobj = passage.gameObject;
 
         // パスワードの視点：0〜9 のボタンと表示
-        UnityEngine.UI.Text code = Label("PASSDISP", 47, -1790);
+        Text code = Label("PASSDISP", 47, -1790);
         for (int i = 0; i < 10; i++)
         {
             cardNumBtn key = Button("KEY" + i, -178 + 50 * i, -1850, "key" + i, "_cardNumBtn", 44, 44).AddComponent<cardNumBtn>();
