@@ -37,7 +37,9 @@ public static class Host
                 else Click(EmptySpot());
                 break;
             case "wait":
-                for (int i = int.Parse(words[1]); i > 0; i--) Engine.Frame();
+                int frames;
+                if (words.Length < 2 || !int.TryParse(words[1], out frames)) goto default;
+                for (; frames > 0; frames--) Engine.Frame();
                 break;
             case "look":
                 Look();

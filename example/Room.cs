@@ -1,6 +1,6 @@
 // The host's "room" scene (see Scenes.cs). Camera points: R0 (48,0), R1 (48,-500) where a game
 // starts, R2 (48,-1000), R3 (48,-1500), the password view (47,-1763), the monitor view
-// (535,-1000) and the nook (48,-2400). Room objects keep to the middle of their view, clear of
+// (535,-1000), the nook (48,-2400) and the shelf close up (48,-3000). Room objects keep to the middle of their view, clear of
 // the overlay's arrows, inventory and face, and of the neighbouring views.
 using UnityEngine;
 using UnityEngine.UI;
@@ -173,9 +173,14 @@ public static partial class Scenes
         Item("ITEM0", 300, -620, 0, "コインだー！");
         Item("ITEM1", 300, -520, 1, "スパナだー！");
         glasses.b_book1 = Says(Event("b_book1", -300, -400, "bookshelf", 80, 100), "本がいっぱい．", 1).gameObject;
-        glasses.b_book2 = Move("b_book2", -300, -400, null, 48, -1500).gameObject;
+        glasses.b_book2 = Move("b_book2", -300, -400, null, 48, -3000).gameObject;
         glasses.b_book2.GetComponent<BoxCollider2D>().size = new Vector2(80, 100);
+        glasses.b_book2.GetComponent<moveDirect>().moverimit = 1;
         Event("TESTOBJ", 400, -330, "test", 40, 40).AddComponent<dba>().alldata = alldata;
+
+        // 本棚のアップ：R1 の視点で，もどる道は R1 へ
+        Make("SHELF", 48, -3000, "bookshelf_zoom");
+        Move("SHELFBACK", 400, -3100, "arrow_back", 48, -500);
 
         // R2：小さいモニター，リモコンうけ，ランプ，コンセント，はこ．モニターの画面は別の視点
         smallMonitor small = Event("monitor", -250, -860, "monitor_off", 120, 90).AddComponent<smallMonitor>();
@@ -225,7 +230,7 @@ public static partial class Scenes
         passage.posY2 = -1500;
         bell.passobj = passage.gameObject;
 
-        // パスワードの視点：0〜9 のボタンと表示
+        // パスワードの視点：0〜9 のボタンと表示，R3 へもどる道
         Text code = Label("PASSDISP", 47, -1790);
         for (int i = 0; i < 10; i++)
         {
@@ -234,6 +239,7 @@ public static partial class Scenes
             key.password = "0413";
             key.passDisp = code;
         }
+        Move("PASSBACK", 400, -1900, "arrow_back", 48, -1500);
 
         // 奥：鍵穴とずれる石，ねこいしのダイヤルとおたから，もどる道
         keyhole hole = Event("KEYHOLE", -250, -2300, "keyhole", 40, 40).AddComponent<keyhole>();

@@ -152,6 +152,9 @@ public class PuzzleTests
         Assert.Matches("state 5 \\S+ \"ぴっ！\"", Play.Do("click SLOT7;click CARDREADER"));
         Assert.Contains("camera (47,-1763) state 0", Play.Do("click"));
         Assert.Equal(1, Play.Save.nomove);
+        Assert.Contains("camera (48,0)", Play.Do("click PASSBACK;click RIGHT;click LEFT"));
+        Assert.Matches("camera \\(47,-1763\\) state 0 \\S+ \"パスワードかー\"", Play.Do("click CARDREADER"));
+        Assert.Equal(1, Play.Save.nomove);
         Play.Do("click KEY1;click KEY2;click KEY3");
         Assert.Contains("PASSDISP \"123\"", Play.Look);
         Play.Do("click KEY4");
