@@ -1,7 +1,8 @@
 // The host's "room" scene (see Scenes.cs). Camera points: R0 (48,0), R1 (48,-500) where a game
 // starts, R2 (48,-1000), R3 (48,-1500), the password view (47,-1763), the monitor view
-// (535,-1000), the nook (48,-2400) and the shelf close up (48,-3000). Room objects keep to the middle of their view, clear of
-// the overlay's arrows, inventory and face, and of the neighbouring views.
+// (535,-1000), the nook (48,-2400) and the shelf close up (48,-3000). Room objects keep to the
+// middle of their view, clear of the overlay's arrows, inventory and face, and of the
+// neighbouring views.
 using UnityEngine;
 using UnityEngine.UI;
 
