@@ -20,10 +20,13 @@ public class SimpleSoundPlayer : MonoBehaviour {
 	//	効果音再生
 	// -------------------------------------------------
 	public void startSe( int number ){
-		// Only 0 has a clip; any other number logs an error and still plays whatever clip was
-		// there before.
+		// 0 to 3 each have a clip; any other number logs an error and still plays whatever clip
+		// was there before.
 		switch(number){
 		case 0: GetComponent<AudioSource>().clip = moveSE;				break;
+		case 1: GetComponent<AudioSource>().clip = selectItemSE;		break;
+		case 2: GetComponent<AudioSource>().clip = itemWndOpenSE;		break;
+		case 3: GetComponent<AudioSource>().clip = itemWndCloseSE;		break;
 		default:
 			Debug.LogError("noMusic!!!(SE)");
 			break;

@@ -308,6 +308,7 @@ public class clickChk : MonoBehaviour
 								len.GetComponent<PottedPlant>().useItem(nowEquip);
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
+								nowEquip = -1;
 								SE.GetComponent<soundEffect>().startSe(15);
 								charWnd(1, "じゃばー", 120);
 								// The rest of the pot sequence happens in states 7 and 8, not on
@@ -346,6 +347,7 @@ public class clickChk : MonoBehaviour
 									// sees the remote as used.
 									alldata.GetComponent<saveData>().item[4] = 2; 
 									nowEnquipObj.GetComponent<useItem>().itemStateCheck();
+									nowEquip = -1;
 									SE.GetComponent<soundEffect>().startSe(11);
 									len.GetComponent<rimocon>().dengenchk();
 									charWnd(1, "ついた！", 180);
@@ -409,6 +411,7 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(6, "ちょきーん！", 180);
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
+								nowEquip = -1;
 							} else {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(10, "はりがねでがっちりー。", 120);
@@ -462,6 +465,7 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(6, "くっついた！\nうごいた！", 180);
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
+								nowEquip = -1;
 							} else {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(0, "ちっちゃい穴。",60);
@@ -489,6 +493,7 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(11);
 								charWnd(1, "ぴっ！", 180);
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
+								nowEquip = -1;
 								// State 5 waits one click, then moves the camera to the password
 								// view.
 								alldata.GetComponent<saveData>().changeState(5);
@@ -560,7 +565,7 @@ public class clickChk : MonoBehaviour
 						cashint = len.GetComponent<faceMsgSe>().se;
 						cashfacetype = len.GetComponent<faceMsgSe>().face;
 						cashstring = len.GetComponent<faceMsgSe>().msg;
-						SE.GetComponent<soundEffect>().startSe(1);
+						SE.GetComponent<soundEffect>().startSe(cashint);
 						charWnd (cashfacetype, cashstring ,60 );
 					} else if (len.tag == "_eawase") {
 						if (alldata.GetComponent<saveData>().eawase == 0) {

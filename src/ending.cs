@@ -82,6 +82,7 @@ public class ending : MonoBehaviour {
 
 		
 		megane = alldata.GetComponent<saveData>().megane;
+		video = alldata.GetComponent<saveData>().video;
 
 		if(alldata.GetComponent<saveData>().item[4]==2){
 
@@ -89,7 +90,6 @@ public class ending : MonoBehaviour {
 
 		}
 		
-		video = alldata.GetComponent<saveData>().video;
 
 		// With video 2, HAKASEB is placed at (0,52,0). Otherwise HAKASEA keeps its scene position.
 		// Both start hidden.
@@ -833,12 +833,12 @@ public class ending : MonoBehaviour {
 		}
 		
 		
-		BLACK.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f, cashfloatfade);
+		BLACK2.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f, cashfloatfade);
 		cashfloatfade+=0.01f;
 		
 		if(cashfloatfade>1){
 			cashfloatfade = 1f;
-			cashint = 0;
+			cashintfade = 0;
 			BLACK2.GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f, cashfloatfade);
 			this.BLACK2.GetComponent<SpriteRenderer>().enabled = true;
 			return true;

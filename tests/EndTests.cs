@@ -48,4 +48,13 @@ public class EndTests
         foreach (string line in shown.Split('|')) Assert.Contains(line, look);
         Assert.DoesNotContain(hidden, look);
     }
+
+    [Fact]
+    public void A_used_remote_in_the_save_data_chooses_the_video_ending()
+    {
+        Play.Room();
+        Play.Save.item[4] = 2;
+        Play.Do("click RIGHT;" + Out + "wait 1700");
+        Assert.Contains("HAKASEB hakase_video", Play.Look);
+    }
 }
