@@ -28,8 +28,8 @@ public class PottedPlant : MonoBehaviour
     {
         if (alldata.GetComponent<saveData>().growUpNeko)
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteC;
-            ((BoxCollider2D)hana.GetComponent<BoxCollider2D>()).enabled=true;
+            GetComponent<SpriteRenderer>().sprite = GrowthSpriteC;
+            hana.GetComponent<BoxCollider2D>().enabled=true;
             // Places Mohu at its resting y of -530 directly, which is the same floor that mohuJump
             // lands on.
             MohuObject.GetComponent<Transform>().position = new Vector3(41, -530, 0.1f);
@@ -37,8 +37,8 @@ public class PottedPlant : MonoBehaviour
         }
         else
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteA;
-              ((BoxCollider2D)hana.GetComponent<BoxCollider2D>()).enabled=false;
+            GetComponent<SpriteRenderer>().sprite = GrowthSpriteA;
+              hana.GetComponent<BoxCollider2D>().enabled=false;
 
         }
     }
@@ -84,12 +84,12 @@ public class PottedPlant : MonoBehaviour
         // the count goes on from its old value.
         if (cnt == 60)
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteB;
+            GetComponent<SpriteRenderer>().sprite = GrowthSpriteB;
         }
         else
             if (cnt == 120)
             {
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteC;
+                GetComponent<SpriteRenderer>().sprite = GrowthSpriteC;
                 result = 1;
 
             }
@@ -123,7 +123,7 @@ public class PottedPlant : MonoBehaviour
             if (cashY < -530)
             {
                 jumpflg = 0;
-                ((BoxCollider2D)hana.GetComponent<BoxCollider2D>()).enabled = true;
+                hana.GetComponent<BoxCollider2D>().enabled = true;
                 result = 1;
             }
 
@@ -143,15 +143,15 @@ public class PottedPlant : MonoBehaviour
         switch (cnt)
         {
             case 3:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteA;
+                GetComponent<SpriteRenderer>().sprite = GrowthSpriteA;
                 result = 1;
                 break;
             case 6:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteB;
+                GetComponent<SpriteRenderer>().sprite = GrowthSpriteB;
                 result = 2;
                 break;
             case 9:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = GrowthSpriteC;
+                GetComponent<SpriteRenderer>().sprite = GrowthSpriteC;
                 result = 3;
                 break;
             default:

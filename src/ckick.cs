@@ -111,7 +111,7 @@ public class ckick : MonoBehaviour
                     // cashfloat is still 0 from fadein here, so BLACK is enabled fully transparent
                     // and ready for the final fade.
                     BLACK.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);
-                    ((SpriteRenderer)BLACK.GetComponent<SpriteRenderer>()).enabled = true;
+                    BLACK.GetComponent<SpriteRenderer>().enabled = true;
                     state++;
                 }
 
@@ -166,7 +166,7 @@ public class ckick : MonoBehaviour
         {
             SoundE.GetComponent<soundEffect>().startSe(2);
             hukidashi.GetComponent<SpriteRenderer>().sprite = BubbleSpriteOne;
-            ((SpriteRenderer)hukidashi.GetComponent<SpriteRenderer>()).enabled = true;
+            hukidashi.GetComponent<SpriteRenderer>().enabled = true;
             player.GetComponent<Animator>().SetTrigger("stop_pl");
 
             return true;
@@ -178,7 +178,7 @@ public class ckick : MonoBehaviour
 
         if (cashint == 0)
         {
-            ((SpriteRenderer)SlideObject.GetComponent<SpriteRenderer>()).enabled = true;
+            SlideObject.GetComponent<SpriteRenderer>().enabled = true;
             SoundE.GetComponent<soundEffect>().startSe(3);
             cashint = 1;
         }
@@ -191,7 +191,7 @@ public class ckick : MonoBehaviour
         {
             SoundE.GetComponent<soundEffect>().startSe(2);
             hukidashi.GetComponent<SpriteRenderer>().sprite = BubbleSpriteTwo;
-            ((SpriteRenderer)hukidashi.GetComponent<SpriteRenderer>()).enabled = true;
+            hukidashi.GetComponent<SpriteRenderer>().enabled = true;
             cashint = 0;
          
 
@@ -226,7 +226,7 @@ public class ckick : MonoBehaviour
         {
             cashfloat = 0;
             BLACKT.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);
-            ((SpriteRenderer)BLACKT.GetComponent<SpriteRenderer>()).enabled = true;
+            BLACKT.GetComponent<SpriteRenderer>().enabled = true;
             cashint = 1;
         }
         BLACKT.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);
@@ -238,7 +238,7 @@ public class ckick : MonoBehaviour
             cashint = 0;
 
             BLACK.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);
-            ((SpriteRenderer)BLACK.GetComponent<SpriteRenderer>()).enabled = true;
+            BLACK.GetComponent<SpriteRenderer>().enabled = true;
             return true;
         }
         return false;
@@ -251,7 +251,7 @@ public class ckick : MonoBehaviour
         {
             cashfloat = 1;
             BLACK.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);
-            ((SpriteRenderer)BLACK.GetComponent<SpriteRenderer>()).enabled = true;
+            BLACK.GetComponent<SpriteRenderer>().enabled = true;
             cashint = 1;
         }
         BLACK.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, cashfloat);

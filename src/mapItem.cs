@@ -65,8 +65,8 @@ public class mapItem : MonoBehaviour
         // Items 5, 2 and 10 are never shown here; their visibility is handled by other objects.
         if (itemId != 5 && itemId != 2 && itemId != 10)//デスクトップパソコンはここでは表示しないデータベース参照
         {
-            ((BoxCollider2D)GetComponent<BoxCollider2D>()).enabled = true;
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = true;
+            GetComponent<BoxCollider2D>().enabled = true;
+            GetComponent<SpriteRenderer>().enabled = true;
 
         }
 
@@ -75,7 +75,7 @@ public class mapItem : MonoBehaviour
 
     private void deleteMapItem()
     {
-        ((BoxCollider2D)GetComponent<BoxCollider2D>()).enabled = false;
+        GetComponent<BoxCollider2D>().enabled = false;
 
         // Item 1 keeps its renderer and swaps to ItemSprite instead of disappearing.
         if (itemId == 1)//テッパンのみ枠明かりが残ってるのが変やからこの処理になってる．
@@ -84,7 +84,7 @@ public class mapItem : MonoBehaviour
         }
         else
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = false;
+            GetComponent<SpriteRenderer>().enabled = false;
         }
 
 

@@ -23,11 +23,11 @@ public class meganeChange : MonoBehaviour {
     {
         if (alldata.GetComponent<saveData>().megane == 1)
         {//メガネならBOOK2の上を歩く．
-            ((BoxCollider2D)b_book1.GetComponent<BoxCollider2D>()).enabled = false;
-            ((BoxCollider2D)b_book2.GetComponent<BoxCollider2D>()).enabled = true;
+            b_book1.GetComponent<BoxCollider2D>().enabled = false;
+            b_book2.GetComponent<BoxCollider2D>().enabled = true;
         }else{
-            ((BoxCollider2D)b_book1.GetComponent<BoxCollider2D>()).enabled = true;
-            ((BoxCollider2D)b_book2.GetComponent<BoxCollider2D>()).enabled = false;
+            b_book1.GetComponent<BoxCollider2D>().enabled = true;
+            b_book2.GetComponent<BoxCollider2D>().enabled = false;
         }
         autodoorBTN.GetComponent<openDoorBTN>().ifCloseDrMsg();//扉が閉まったときのメッセージ
         autodoorBTN.GetComponent<openDoorBTN>().meganeToDoor();//メガネをなくすと，鍵が壊れるため，先にドアボタンを押した時も鍵主成をする．

@@ -18,10 +18,10 @@ public class moveArrow : MonoBehaviour {
         // Checked every frame, so the arrow hides for as long as nomove is 1.
         if(allDate.GetComponent<saveData>().nomove==1)
         {
-         ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled=false;   
+         GetComponent<SpriteRenderer>().enabled=false;   
         }else
         {
-         ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled=true;      
+         GetComponent<SpriteRenderer>().enabled=true;      
             }
 	
 	}

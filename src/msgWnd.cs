@@ -16,15 +16,15 @@ public class msgWnd : MonoBehaviour {
     public int dispMsg(string com)
     {
 
-        ((Text)msg).GetComponent<Text>().text =com ;
-        ((Text)msg).GetComponent<Text>().enabled = true;
+        msg.text =com ;
+        msg.enabled = true;
         return 0;
     }
 
     public void deletMsg()
     {
-        ((Text)msg).GetComponent<Text>().text =string.Empty ;
-        ((Text)msg).GetComponent<Text>().enabled = false;
+        msg.text =string.Empty ;
+        msg.enabled = false;
     }
 
 }

@@ -65,10 +65,10 @@ public class nekoIshiMgr : MonoBehaviour {
         //ねこいしの〜画像貼る．
         this.GetComponent<SpriteRenderer>().sprite = openSP;
         //なんか解けたから中身を表示
-        ((SpriteRenderer)openOBJ.GetComponent<SpriteRenderer>()).enabled = true;
+        openOBJ.GetComponent<SpriteRenderer>().enabled = true;
         
-        ((BoxCollider2D)openOBJ.GetComponent<BoxCollider2D>()).enabled = true;
-        ((mapItem)openOBJ.GetComponent<mapItem>()).enabled = true;
+        openOBJ.GetComponent<BoxCollider2D>().enabled = true;
+        openOBJ.GetComponent<mapItem>().enabled = true;
     }
 
 

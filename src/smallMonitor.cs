@@ -18,10 +18,10 @@ public class smallMonitor : MonoBehaviour {
         // through changeSpLogo or a scene reload.
         if(alldata.GetComponent<saveData>().item[4]==2)//スモールモニター起動後なら
         {
-         ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite=logo;   
+         GetComponent<SpriteRenderer>().sprite=logo;   
         }else
         {
-         ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite=off;   
+         GetComponent<SpriteRenderer>().sprite=off;   
         }
         
         
@@ -67,6 +67,6 @@ public class smallMonitor : MonoBehaviour {
     //データベースで値を取りに来るスモールモニターはここに返す．
     public void changeSpLogo()
     {
-        ((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite=logo;  
+        GetComponent<SpriteRenderer>().sprite=logo;  
         }
 }

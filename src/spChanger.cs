@@ -25,21 +25,21 @@ public class spChanger : MonoBehaviour {
         switch (i)
         {
             case 0:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = false;
+                GetComponent<SpriteRenderer>().enabled = false;
                 break;
             case 1:
 
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = true;
+                GetComponent<SpriteRenderer>().enabled = true;
                 GetComponent<SpriteRenderer>().sprite = FirstSprite;
                 break;
             case 2:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = true;
+                GetComponent<SpriteRenderer>().enabled = true;
                 GetComponent<SpriteRenderer>().sprite = SecondSprite;
                 break;
 
 
             default:
-                ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = false;
+                GetComponent<SpriteRenderer>().enabled = false;
                 break;
         }
     }

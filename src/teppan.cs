@@ -16,14 +16,14 @@ public class teppan : MonoBehaviour
         // scene reload.
         if (alldata.GetComponent<saveData>().item[1] == 2)
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = false;
-            ((BoxCollider2D)GetComponent<BoxCollider2D>()).enabled = false;
-            ((BoxCollider2D)AnaObject.GetComponent<BoxCollider2D>()).enabled = true;
+            GetComponent<SpriteRenderer>().enabled = false;
+            GetComponent<BoxCollider2D>().enabled = false;
+            AnaObject.GetComponent<BoxCollider2D>().enabled = true;
         }
         else
         {
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = true;
-            ((BoxCollider2D)GetComponent<BoxCollider2D>()).enabled = true;
+            GetComponent<SpriteRenderer>().enabled = true;
+            GetComponent<BoxCollider2D>().enabled = true;
         }
     }
 
@@ -43,9 +43,9 @@ public class teppan : MonoBehaviour
         if (equip == 1)
         {//スパナとテッパン交換条件
             alldata.GetComponent<saveData>().item[1] = 2;
-            ((SpriteRenderer)GetComponent<SpriteRenderer>()).enabled = false;
-            ((BoxCollider2D)GetComponent<BoxCollider2D>()).enabled = false;
-            ((BoxCollider2D)AnaObject.GetComponent<BoxCollider2D>()).enabled = true;
+            GetComponent<SpriteRenderer>().enabled = false;
+            GetComponent<BoxCollider2D>().enabled = false;
+            AnaObject.GetComponent<BoxCollider2D>().enabled = true;
             result = 1;//hakoにイベントを通知する
         }
         return result;
