@@ -16,7 +16,6 @@ public class PottedPlant : MonoBehaviour
     public Sprite SurprisedSprite;
 
 
-    private float cashY;
     private int jumpflg;
     private int result;
     private int cnt;
@@ -109,8 +108,7 @@ public class PottedPlant : MonoBehaviour
         {
             // The z coordinate is reset to 0 on every step, dropping the 0.1 set in Start.
             MohuObject.GetComponent<Transform>().position = new Vector3(MohuObject.GetComponent<Transform>().position.x, MohuObject.GetComponent<Transform>().position.y + 4f, 0);
-            cashY = MohuObject.GetComponent<Transform>().position.y;
-            if (cashY > -400)
+            if (MohuObject.GetComponent<Transform>().position.y > -400)
             {
                 result = 0;
                 jumpflg = 1;
@@ -119,8 +117,7 @@ public class PottedPlant : MonoBehaviour
         else
         {
             MohuObject.GetComponent<Transform>().position = new Vector3(MohuObject.GetComponent<Transform>().position.x, MohuObject.GetComponent<Transform>().position.y - 4f, 0);
-            cashY = MohuObject.GetComponent<Transform>().position.y;
-            if (cashY < -530)
+            if (MohuObject.GetComponent<Transform>().position.y < -530)
             {
                 jumpflg = 0;
                 hana.GetComponent<BoxCollider2D>().enabled = true;

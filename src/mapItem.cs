@@ -96,11 +96,10 @@ public class mapItem : MonoBehaviour
 
     public void setItemSP(int itemId)
     {
-        int a = alldata.GetComponent<saveData>().chkItemState(itemId);
         // Item 10 must not send a sprite to the use-item window it refers to.
         if (itemId != 10)//usingitemwindowをプレハブ参照しているステレオには使うアイテムスプライトを送ってはいけない．どうぶつプレハブにも送らないように命令
         {
-            useitemObj.GetComponent<useItem>().changeItemSp(a);
+            useitemObj.GetComponent<useItem>().changeItemSp(alldata.GetComponent<saveData>().chkItemState(itemId));
         }
 
     }

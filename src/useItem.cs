@@ -17,7 +17,6 @@ public class useItem : MonoBehaviour {
 
 
     private GameObject alldata;
-    private int itemState;
 
     void Awake()
     {
@@ -37,8 +36,7 @@ public class useItem : MonoBehaviour {
     /// Public, so callers can refresh the icon after saveData changes.
     /// </summary>
     public void itemStateCheck() {
-        itemState = alldata.GetComponent<saveData>().chkItemState(itemId);
-        changeItemSp(itemState);
+        changeItemSp(alldata.GetComponent<saveData>().chkItemState(itemId));
     }
 
     /// <summary>
