@@ -69,7 +69,7 @@ public static partial class Scenes
             arrow.allDate = alldata;
         }
         slots = new GameObject[11];
-        for (int i = 0; i < 11; i++)
+        for (int i = 0; i < slots.Length; i++)
         {
             slots[i] = Button("SLOT" + i, 1700 + 50 * i, 240, "slot", "_useItem", 44, 44);
             useItem slot = slots[i].AddComponent<useItem>();
@@ -250,7 +250,7 @@ public static partial class Scenes
         cat.alldata = alldata;
         cat.openSP = new Sprite("stone_cat_open");
         GameObject[] dials = new GameObject[3];
-        for (int k = 0; k < 3; k++)
+        for (int k = 0; k < dials.Length; k++)
         {
             dials[k] = Button("DIAL" + (k + 1), 150 + 60 * k, -2300, "num0", "_ishiNecoBTN", 40, 40);
             dials[k].AddComponent<dispNum>().numSp = Sprites("num", 10);

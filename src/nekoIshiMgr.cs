@@ -79,7 +79,7 @@ public class nekoIshiMgr : MonoBehaviour {
     public void passReset()
     {
 
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < password.Length; i++)
         {
             password[i] = 0;
 

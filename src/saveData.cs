@@ -70,7 +70,7 @@ public class saveData : MonoBehaviour {
         
         
         // Only item is cleared; mapITEM relies on C# initialising it to zero.
-        for (i = 0; i < 11; i++)
+        for (i = 0; i < item.Length; i++)
         {
             item[i] = 0;// 0　なし　１　ある　２　使った（２はノベルのフラッグとして使用可能）
         }
