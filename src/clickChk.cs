@@ -157,33 +157,33 @@ public class clickChk : MonoBehaviour
 
 			// A single click is tested against both cameras. It can hit a world object and an
 			// inventory or arrow collider in the same frame.
-			Collider2D len;
-			Collider2D lenSub;
+			Collider2D hit;
+			Collider2D subHit;
 			if (Input.GetMouseButtonDown(0)) {
 				clickPos = Input.mousePosition;
-				len = Physics2D.OverlapPoint(Camera.main.ScreenToWorldPoint(clickPos));
-				if (len != null) {
-					if (len.tag == "_mapItem") {
+				hit = Physics2D.OverlapPoint(Camera.main.ScreenToWorldPoint(clickPos));
+				if (hit != null) {
+					if (hit.tag == "_mapItem") {
 						// Clicking an item or a plain event calms the character by one step, down
 						// to 0.
 						if (this.faceChar.GetComponent<faceChar>().gekioko >  0) {
 							this.faceChar.GetComponent<faceChar>().gekioko -= 1;
 						}
 						SE.GetComponent<soundEffect>().startSe(4); 	//SE
-						alldata.GetComponent<saveData>().setItem (len.GetComponent<mapItem> ().getItem (), 1);
+						alldata.GetComponent<saveData>().setItem (hit.GetComponent<mapItem> ().getItem (), 1);
 						// Item pickups keep the message up for 180 frames, about 3 seconds.
-						charWnd (len.GetComponent<mapItem> ().facetype, len.GetComponent<mapItem> ().getString (), 180);
-						if (len.name == "MEGANE") {
+						charWnd (hit.GetComponent<mapItem> ().facetype, hit.GetComponent<mapItem> ().getString (), 180);
+						if (hit.name == "MEGANE") {
 							alldata.GetComponent<saveData> ().megane = 1;
 							this.faceChar.GetComponent<faceChar> ().setSprite (alldata.GetComponent<saveData> ().megane);
 							// Picking up the glasses swaps the face sprite set at once and lets
 							// meganeChange react.
 							alldata.GetComponent<meganeChange> ().meganeChangeCHK ();
 						}
-					} else if (len.tag == "_mapEvent") {
-						cashObj = len;
-						if (len.name == "ANA") {
-							switch (len.GetComponent<anaNeco> ().usedItem (nowEquip)) {
+					} else if (hit.tag == "_mapEvent") {
+						cashObj = hit;
+						if (hit.name == "ANA") {
+							switch (hit.GetComponent<anaNeco> ().usedItem (nowEquip)) {
 							case 1:
 								// Pattern for consuming the equipped item: update its inventory
 								// slot, hide the cursor and clear the equip id.
@@ -206,13 +206,13 @@ public class clickChk : MonoBehaviour
 								charWnd (2, "ねこかなー？", 120);
 								break;
 							}
-						} else if (len.name == "CHK") {
-							switch (len.GetComponent<eawaseAn> ().getNowState()) {
+						} else if (hit.name == "CHK") {
+							switch (hit.GetComponent<eawaseAn> ().getNowState()) {
 							// State 0 opens the zoom-up image. This and the other zoom-ups set
 							// state 1 and let Update animate the window open.
 							case 0:
 								//zoomup
-								itemwndsp = len.GetComponent<eawaseAn> ().zoomupSp;
+								itemwndsp = hit.GetComponent<eawaseAn> ().zoomupSp;
 								itemwndcom = "暗号かなー？";
 								facetype = 2;
 								alldata.GetComponent<saveData> ().changeState (1);
@@ -221,7 +221,7 @@ public class clickChk : MonoBehaviour
 								break;
 							case 1:
 								SE.GetComponent<soundEffect>().startSe(4);
-								len.GetComponent<eawaseAn> ().getJarashi ();
+								hit.GetComponent<eawaseAn> ().getJarashi ();
 								charWnd (1, "ねこじゃらしー！", 120);
 								break;
 							case 2:
@@ -229,7 +229,7 @@ public class clickChk : MonoBehaviour
 								charWnd (6, "からっぽ！", 120);
 								break;
 							}
-						} else if (len.name == "DEGUCHI") {
+						} else if (hit.name == "DEGUCHI") {
 							// Once the door is open, this click only scores the ending and enters
 							// state 12. State 12 fades to white and loads the end scene.
 							if (alldata.GetComponent<saveData>().opendoorfg) { 
@@ -257,14 +257,14 @@ public class clickChk : MonoBehaviour
 							} else {
 								SE.GetComponent<soundEffect>().startSe(4);
 								charWnd(2, "あいたー！", 120);
-								len.GetComponent<deguchi>().opendoor(); 
+								hit.GetComponent<deguchi>().opendoor(); 
 							}
-						} else if (len.name == "TESTOBJ") {
-							len.GetComponent<dba>().test(); 
+						} else if (hit.name == "TESTOBJ") {
+							hit.GetComponent<dba>().test(); 
 
-						} else if (len.name == "TEPPAN") {
+						} else if (hit.name == "TEPPAN") {
 							//使ってみる。
-							if (len.GetComponent<teppan>().useditem(nowEquip) == 1) { 
+							if (hit.GetComponent<teppan>().useditem(nowEquip) == 1) { 
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
 								nowEquip = -1;
@@ -274,9 +274,9 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(2, "ねじどまってるなー", 120);
 							}
-						} else if (len.name == "KEYHOLE") {
+						} else if (hit.name == "KEYHOLE") {
 							//使ってみる。
-							if (len.GetComponent<keyhole>().useditem(nowEquip) == 1) { 
+							if (hit.GetComponent<keyhole>().useditem(nowEquip) == 1) { 
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
 								nowEquip = -1;
@@ -293,19 +293,19 @@ public class clickChk : MonoBehaviour
 									charWnd(2, "鍵穴かなー？", 120);
 								}
 							}
-						} else if (len.name == "MOHUNEKO") {			 
+						} else if (hit.name == "MOHUNEKO") {			 
 							SE.GetComponent<soundEffect>().startSe(1);
 							if (alldata.GetComponent<saveData>().growUpNeko == false) {
 								charWnd(1, "もふもふー", 120);
 							} else {
 								charWnd(1, "びっくりもふもふー", 120);
 							}
-						} else if (len.name == "UEKI") {			 
+						} else if (hit.name == "UEKI") {			 
 							if (alldata.GetComponent<saveData>().item[5] == 2) {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(3, "へんなのだー", 120);
 							} else if (nowEquip == 5) {
-								len.GetComponent<PottedPlant>().useItem(nowEquip);
+								hit.GetComponent<PottedPlant>().useItem(nowEquip);
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								itemCur.GetComponent<SpriteRenderer>().enabled = false;
 								nowEquip = -1;
@@ -316,17 +316,17 @@ public class clickChk : MonoBehaviour
 								alldata.GetComponent<saveData> ().changeState (7);
 							} else {
 								//zoomup
-								itemwndsp = len.GetComponent<PottedPlant> ().zoomupSp;
+								itemwndsp = hit.GetComponent<PottedPlant> ().zoomupSp;
 								itemwndcom = "土がはいってる！・・・かわいてるー。";
 								facetype = 2;
 								alldata.GetComponent<saveData> ().changeState (1);
 								msgorwnd = 1;
 								itemWndflg = 1;
 							}
-						} else if (len.name == "monitor") {			 
+						} else if (hit.name == "monitor") {			 
 							SE.GetComponent<soundEffect>().startSe(1);
-							charWnd(len.GetComponent<smallMonitor>().rface(), len.GetComponent<smallMonitor>().rStr(), 180);
-						} else if (len.name == "monitorRimoCon") {
+							charWnd(hit.GetComponent<smallMonitor>().rface(), hit.GetComponent<smallMonitor>().rStr(), 180);
+						} else if (hit.name == "monitorRimoCon") {
 							// The remote only works after the plug is in. After the monitor scene
 							// ends or the remote is used, it gives the same dead reply.
 							if (alldata.GetComponent<saveData>().plugon) {
@@ -349,7 +349,7 @@ public class clickChk : MonoBehaviour
 									nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 									nowEquip = -1;
 									SE.GetComponent<soundEffect>().startSe(11);
-									len.GetComponent<rimocon>().dengenchk();
+									hit.GetComponent<rimocon>().dengenchk();
 									charWnd(1, "ついた！", 180);
 									alldata.GetComponent<saveData>().changeState(6);
 									// State 6 plays the monitor scene through this object, one
@@ -365,8 +365,8 @@ public class clickChk : MonoBehaviour
 								charWnd(2, "スイッチじゃないっぽい。", 60);
 							}
 
-						} else if (len.name == "monitorLight") {
-							switch (len.GetComponent<monitorDengen>().monitorChk()) {
+						} else if (hit.name == "monitorLight") {
+							switch (hit.GetComponent<monitorDengen>().monitorChk()) {
 							case 1:
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(1, "おふ！", 180);
@@ -381,32 +381,32 @@ public class clickChk : MonoBehaviour
 								charWnd(8, "おん！", 180);
 								break;
 							}
-						} else if (len.name == "conPLUG") {
+						} else if (hit.name == "conPLUG") {
 							if (alldata.GetComponent<saveData>().plugon == false) {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(6,"ぐさっ！",180);
-								len.GetComponent<concent>().pushPlug();
+								hit.GetComponent<concent>().pushPlug();
 							}
-						} else if (len.name == "HAKO") {
+						} else if (hit.name == "HAKO") {
 							if (alldata.GetComponent<saveData>().item[6] == 2) {
 								if (alldata.GetComponent<saveData>().hakoOpenFg == false) {
 									SE.GetComponent<soundEffect>().startSe(1);
 									charWnd(2, "あけちゃうよー", 180);
-									len.GetComponent<hako>().open();
+									hit.GetComponent<hako>().open();
 									alldata.GetComponent<saveData>().hakoOpenFg = true;
-									len.GetComponent<hako>().onBronze();
+									hit.GetComponent<hako>().onBronze();
 								} else {
 									SE.GetComponent<soundEffect>().startSe(1);
 									charWnd(2, "ねこいれ？", 180);
 								}
 							} else {
 								SE.GetComponent<soundEffect>().startSe(1);
-								charWnd(len.GetComponent<mapEvent>().facetype, len.GetComponent<mapEvent>().getString(), 180);
+								charWnd(hit.GetComponent<mapEvent>().facetype, hit.GetComponent<mapEvent>().getString(), 180);
 							}
-						} else if (len.name == "HARIGANE") {
+						} else if (hit.name == "HARIGANE") {
 							// Once item 6 has state 2, the wire ignores clicks.
 							if (alldata.GetComponent<saveData>().item[6] == 2) {
-							} else  if (len.GetComponent<harigane>().usedItem(nowEquip) == 1) {
+							} else  if (hit.GetComponent<harigane>().usedItem(nowEquip) == 1) {
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(6, "ちょきーん！", 180);
@@ -416,7 +416,7 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(10, "はりがねでがっちりー。", 120);
 							}
-						} else if (len.name == "JIHANBTN") {
+						} else if (hit.name == "JIHANBTN") {
 							// The button needs the coin (item 0 = 2) and no drink yet (item 5 =
 							// 0).
 							if (alldata.GetComponent<saveData>().item[0] == 2) {
@@ -424,7 +424,7 @@ public class clickChk : MonoBehaviour
 									if (pushjihanfg == 0) {
 										SE.GetComponent<soundEffect>().startSe(13);
 										charWnd(7, "なにがでるかなー。", 120);
-										len.GetComponent<jihanBtn>().pushJihanSw();
+										hit.GetComponent<jihanBtn>().pushJihanSw();
 										pushjihanfg = 1;
 									} else if (pushjihanfg == 1) {
 										SE.GetComponent<soundEffect>().startSe(1);
@@ -438,8 +438,8 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(1, "おかね入れないとだめかなー。", 120);
 							}
-						} else if (len.name == "insertCoin") {
-							if (len.GetComponent<jihan>().insertCoin(nowEquip) == 1) {
+						} else if (hit.name == "insertCoin") {
+							if (hit.GetComponent<jihan>().insertCoin(nowEquip) == 1) {
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(1, "ちゃりーん！", 120);
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
@@ -452,15 +452,15 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(2, "コインいれるのかな？", 120);
 							}
-						} else if (len.name == "doorbtn") {
-							len.GetComponent<openDoorBTN>().opendoorSw();
+						} else if (hit.name == "doorbtn") {
+							hit.GetComponent<openDoorBTN>().opendoorSw();
 							SE.GetComponent<soundEffect>().startSe(9);
 							charWnd(1, "ぽちっ！", 180);
-						} else if (len.name == "SUZUCHK") {
+						} else if (hit.name == "SUZUCHK") {
 							if (alldata.GetComponent<saveData>().item[2] == 2) {
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(1, "りんりん♪",60);
-							} else if (len.GetComponent<BellChecker>().usedItem(nowEquip) == 1) {
+							} else if (hit.GetComponent<BellChecker>().usedItem(nowEquip) == 1) {
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								SE.GetComponent<soundEffect>().startSe(10);
 								charWnd(6, "くっついた！\nうごいた！", 180);
@@ -470,12 +470,12 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(0, "ちっちゃい穴。",60);
 							}
-						} else if (len.name == "CARDREADER") {
+						} else if (hit.name == "CARDREADER") {
 							// Branch order: a solved reader shows its zoom-up, a powered reader
 							// moves to the password view, and otherwise the equipped item is tried
 							// on it.
 							if (alldata.GetComponent<saveData>().cardreader_clear) {
-								itemwndsp = len.GetComponent<cardReader>().zoomupSp;
+								itemwndsp = hit.GetComponent<cardReader>().zoomupSp;
 								itemwndcom = "６ってなんだろ？";
 								facetype = 11;
 								alldata.GetComponent<saveData>().changeState(1);
@@ -488,7 +488,7 @@ public class clickChk : MonoBehaviour
 								// resets it to 0.
 								alldata.GetComponent<saveData>().nomove = 1;
 								cam.GetComponent<moveCamera>().movePoint(47,  -1763);
-							} else if (len.GetComponent<cardReader>().usedItem(nowEquip) == 1) {
+							} else if (hit.GetComponent<cardReader>().usedItem(nowEquip) == 1) {
 								nowEnquipObj.GetComponent<useItem>().itemStateCheck();
 								SE.GetComponent<soundEffect>().startSe(11);
 								charWnd(1, "ぴっ！", 180);
@@ -502,10 +502,10 @@ public class clickChk : MonoBehaviour
 								SE.GetComponent<soundEffect>().startSe(1);
 								charWnd(2, "カードリーダー？",60);
 							}
-						} else if (len.GetComponent<mapEvent> ().rope == 1) {
-							itemwndsp = len.GetComponent<mapEvent> ().itemWndSp;
-							itemwndcom = len.GetComponent<mapEvent> ().eventstring;
-							facetype = len.GetComponent<mapEvent> ().facetype;
+						} else if (hit.GetComponent<mapEvent> ().rope == 1) {
+							itemwndsp = hit.GetComponent<mapEvent> ().itemWndSp;
+							itemwndcom = hit.GetComponent<mapEvent> ().eventstring;
+							facetype = hit.GetComponent<mapEvent> ().facetype;
 							alldata.GetComponent<saveData> ().changeState (1);
 							msgorwnd = 1;
 							itemWndflg = 1;
@@ -514,17 +514,17 @@ public class clickChk : MonoBehaviour
 								this.faceChar.GetComponent<faceChar>().gekioko -= 1;
 							}
 							SE.GetComponent<soundEffect>().startSe(1);
-							charWnd (len.GetComponent<mapEvent> ().facetype, len.GetComponent<mapEvent> ().getString (), 180);
+							charWnd (hit.GetComponent<mapEvent> ().facetype, hit.GetComponent<mapEvent> ().getString (), 180);
 						}
-					} else if (len.tag == "_moveBTN") {
-						moveX = len.GetComponent<moveDirect> ().getX ();
-						moveY = len.GetComponent<moveDirect> ().getY ();
+					} else if (hit.tag == "_moveBTN") {
+						moveX = hit.GetComponent<moveDirect> ().getX ();
+						moveY = hit.GetComponent<moveDirect> ().getY ();
 						// messageFlag 1 shows a text chosen by the stone-puzzle result. Otherwise
 						// the face and message reset at once.
-						if (len.GetComponent<moveDirect>().messageFlag == 1) {
+						if (hit.GetComponent<moveDirect>().messageFlag == 1) {
 							cashint = alldata.GetComponent<saveData>().nekoishiPass;
-							cashfacetype = len.GetComponent<moveDirect>().getface(cashint);
-							cashstring = len.GetComponent<moveDirect>().getmsg(cashint);
+							cashfacetype = hit.GetComponent<moveDirect>().getface(cashint);
+							cashstring = hit.GetComponent<moveDirect>().getmsg(cashint);
 							charWnd (cashfacetype, cashstring , 60 );
 						} else {
 							facetype = 0;
@@ -534,18 +534,18 @@ public class clickChk : MonoBehaviour
 						}
 						// The button's moverimit becomes nomove, so one view can lock or free the
 						// arrows.
-						alldata.GetComponent<saveData> ().nomove = len.GetComponent<moveDirect> ().moverimit;
+						alldata.GetComponent<saveData> ().nomove = hit.GetComponent<moveDirect> ().moverimit;
 						SE.GetComponent<soundEffect>().startSe(0); //SE
 						cam.GetComponent<moveCamera> ().movePoint (moveX, moveY);
 
-					} else if (len.tag == "_ishiNecoBTN") {
+					} else if (hit.tag == "_ishiNecoBTN") {
 						// After the stone puzzle is solved (nekoishiPass 1), its buttons only
 						// click.
 						if (alldata.GetComponent<saveData> ().nekoishiPass != 1) {
-							if (len.name == "SW") {
-								if (len.GetComponent<nekoIshiMgr>().passChk() == 1) {
+							if (hit.name == "SW") {
+								if (hit.GetComponent<nekoIshiMgr>().passChk() == 1) {
 									SE.GetComponent<soundEffect>().startSe(6);
-									len.GetComponent<nekoIshiMgr>().right();
+									hit.GetComponent<nekoIshiMgr>().right();
 									alldata.GetComponent<saveData>().nekoishiPass = 1;
 									charWnd(1,  "あたった！" , 60);
 								} else {
@@ -554,32 +554,32 @@ public class clickChk : MonoBehaviour
 								}
 							} else {
 								SE.GetComponent<soundEffect>().startSe(1);
-								len.GetComponent<dispNum> ().pushNum ();
+								hit.GetComponent<dispNum> ().pushNum ();
 								charWnd(6,  "ぽちっ。" , 60);
 
 							}
 						} else {
 							SE.GetComponent<soundEffect>().startSe(1);
 						}
-					} else if (len.tag == "_msgSeFace") {
-						cashint = len.GetComponent<faceMsgSe>().se;
-						cashfacetype = len.GetComponent<faceMsgSe>().face;
-						cashstring = len.GetComponent<faceMsgSe>().msg;
+					} else if (hit.tag == "_msgSeFace") {
+						cashint = hit.GetComponent<faceMsgSe>().se;
+						cashfacetype = hit.GetComponent<faceMsgSe>().face;
+						cashstring = hit.GetComponent<faceMsgSe>().msg;
 						SE.GetComponent<soundEffect>().startSe(cashint);
 						charWnd (cashfacetype, cashstring ,60 );
-					} else if (len.tag == "_eawase") {
+					} else if (hit.tag == "_eawase") {
 						if (alldata.GetComponent<saveData>().eawase == 0) {
-							len.GetComponent<eawase>().pushBTN();
+							hit.GetComponent<eawase>().pushBTN();
 							SE.GetComponent<soundEffect>().startSe(1);
 							charWnd(10, "かわる！",120);
 						} else {
 							charWnd(2, "かわんなくなっちゃったー",120);
 						}
-					} else if (len.tag == "_cardNumBtn") {
+					} else if (hit.tag == "_cardNumBtn") {
 						SE.GetComponent<soundEffect>().startSe(1);
 						// A correct code returns the camera, unlocks movement and plays the prison
 						// animation in state 4.
-						if (len.GetComponent<cardNumBtn>().pushID() == 1) {
+						if (hit.GetComponent<cardNumBtn>().pushID() == 1) {
 							SE.GetComponent<soundEffect>().startSe(2);
 							cam.GetComponent<moveCamera> ().movePoint (48,  -1500);
 							alldata.GetComponent<saveData>().cardreader_clear = true;
@@ -589,44 +589,44 @@ public class clickChk : MonoBehaviour
 					}
 				}//*************
 
-				lenSub = Physics2D.OverlapPoint (subCam.ScreenToWorldPoint (clickPos));
-				if (lenSub != null) { //*************
+				subHit = Physics2D.OverlapPoint (subCam.ScreenToWorldPoint (clickPos));
+				if (subHit != null) { //*************
 
-					if (lenSub.tag == "_moveArrow") { //画面移動
+					if (subHit.tag == "_moveArrow") { //画面移動
 
 						// Arrows do nothing while nomove is non-zero.
 						if (alldata.GetComponent<saveData>().nomove == 0) {
 							SE.GetComponent<soundEffect>().startSe(0); //SE 
-							cam.GetComponent<moveCamera> ().nextRoom (lenSub.GetComponent<moveArrow> ().Direction); 
+							cam.GetComponent<moveCamera> ().nextRoom (subHit.GetComponent<moveArrow> ().Direction); 
 							facetype = 0;
 							faceCount = 0;
 							faceCounType = 60;
 							this.msgWnd.GetComponent<msgWnd> ().deletMsg ();
 						}
-					} else if (lenSub.tag == "_useItem") { //アイテム指定
+					} else if (subHit.tag == "_useItem") { //アイテム指定
 						// The first click on an item equips it and moves the cursor onto it. A
 						// second click on the equipped item opens its detail window.
-						if (nowEquip != lenSub.GetComponent<useItem> ().itemId) {
+						if (nowEquip != subHit.GetComponent<useItem> ().itemId) {
 							SE.GetComponent<soundEffect>().startSe(1);
 							itemCur.GetComponent<SpriteRenderer> ().enabled = true;
 							// z is fixed at 1 for the cursor. Only x and y follow the item.
 							itemCur.GetComponent<Transform> ().position = new Vector3 (
-								lenSub.GetComponent<Transform> ().position.x, lenSub.GetComponent<Transform> ().position.y, 1f);
-							nowEquip = lenSub.GetComponent<useItem> ().itemId;
-							nowEnquipObj = lenSub;
+								subHit.GetComponent<Transform> ().position.x, subHit.GetComponent<Transform> ().position.y, 1f);
+							nowEquip = subHit.GetComponent<useItem> ().itemId;
+							nowEnquipObj = subHit;
 						} else {
-							itemwndsp = lenSub.GetComponent<useItem> ().itemWndSp;
-							itemwndcom = lenSub.GetComponent<useItem> ().itemComment;
-							facetype = lenSub.GetComponent<useItem>().facepaturn;
+							itemwndsp = subHit.GetComponent<useItem> ().itemWndSp;
+							itemwndcom = subHit.GetComponent<useItem> ().itemComment;
+							facetype = subHit.GetComponent<useItem>().facepaturn;
 							alldata.GetComponent<saveData>().changeState(1);
 							msgorwnd = 2;
 							itemWndflg = 1;
 						}
-					} else if (lenSub.tag == "char") {//キャラクターを叩いた
+					} else if (subHit.tag == "char") {//キャラクターを叩いた
 						this.itagaru();
-					} else if (lenSub.tag == "HELPBTN") {//ヘルプ画面へ
+					} else if (subHit.tag == "HELPBTN") {//ヘルプ画面へ
 						SE.GetComponent<soundEffect>().startSe(4); //SE
-						lenSub.GetComponent<helpBtn>().goHelp();
+						subHit.GetComponent<helpBtn>().goHelp();
 						alldata.GetComponent<saveData>().changeState(11);
 					}
 				}

@@ -32,9 +32,9 @@ public class moveCamera : MonoBehaviour
     {
     }
 
-    public void move(int a)
+    public void move(int room)
     {
-        transform.position = new Vector3(mapPoint[a, 0], mapPoint[a, 1], -10);
+        transform.position = new Vector3(mapPoint[room, 0], mapPoint[room, 1], -10);
     }
     //フロアシフト用
     public void movePoint(int x, int y)
