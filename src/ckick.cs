@@ -63,7 +63,7 @@ public class ckick : MonoBehaviour
             case 1: //ふぇーどふぉーん用意
                         // When the fade is done, the camera moves to y -440 while the screen is
                         // black.
-                        if (fadeou())
+                        if (fadeout())
                         {
                             maincam.transform.position = new Vector3(0, -440, maincam.transform.position.z);
                            
@@ -220,7 +220,7 @@ public class ckick : MonoBehaviour
         return false;
     }
 
-    private bool fadeou()
+    private bool fadeout()
     {
         if (cashint == 0)
         {

@@ -776,7 +776,7 @@ public class ending : MonoBehaviour {
 	/// <summary>
 	/// Returns true on the 32nd call: waintcnt counts 0 to 31, then resets.
 	/// </summary>
-	bool wf(){
+	bool waitF(){
 		
 		if(waintcnt==0){
 			
